@@ -9,7 +9,10 @@ namespace reportsDesktop
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
         {
             Rectangle rect = new Rectangle(0, 0, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1);
-            e.Graphics.DrawRectangle(new Pen(Color.Black, 1f), rect);
+            using (Pen pen = new Pen(Color.Black, 1f))
+            {
+                e.Graphics.DrawRectangle(pen, rect);
+            }
         }
 
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)

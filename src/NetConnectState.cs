@@ -13,7 +13,7 @@ namespace reportsDesktop
         public bool ConnectTest() { // ping www.baidu.com
             // Send blocks the calling thread until a reply arrives or its timeout expires. Any
             // failure, including a name lookup error, gives false.
-            Ping ping = new Ping();
+            using (Ping ping = new Ping())
             try
             {
                 PingReply result = ping.Send("www.baidu.com");

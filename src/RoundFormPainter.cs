@@ -78,6 +78,7 @@ namespace reportsDesktop
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddPolygon(userPath);
             f.Region = new System.Drawing.Region(path);
+            path.Dispose();
         }
 
         public static void SetWindowRegion(this object sender)
@@ -89,6 +90,7 @@ namespace reportsDesktop
             // The borders are drawn onto the child controls before the clipping region is applied.
             DrawBodder(f);//描绘止边
             f.Region =new Region(pt);
+            pt.Dispose();
         }
 
         public static void SetWindowRegion2(this object sender)
@@ -98,15 +100,20 @@ namespace reportsDesktop
             Rectangle rect = new Rectangle(0, 0, f.Width, f.Height);
             pt=GetRoundedRectPath(rect, 10);
             f.Region = new Region(pt);
+            pt.Dispose();
         }
 
         public static void DrawFormBodder2(this object sender) 
         {
             Form f = (Form)sender;
-            Graphics g = f.CreateGraphics();
             // The rectangle is inset by one pixel. After the -1 shift inside GetRoundedRectPath,
             // this path spans 0 to Width-2, so the pen stays inside the clipped region.
-            g.DrawPath(new Pen(Color.Black,1f), GetRoundedRectPath(new Rectangle(1,1,f.Width-2,f.Height-2), 10));
+            using (Graphics g = f.CreateGraphics())
+            using (Pen pen = new Pen(Color.Black,1f))
+            using (GraphicsPath path = GetRoundedRectPath(new Rectangle(1,1,f.Width-2,f.Height-2), 10))
+            {
+                g.DrawPath(pen, path);
+            }
         }
 
         //得到路径的方法,但是并不能得到我们想要的效果，需要外接画上去
@@ -146,12 +153,15 @@ namespace reportsDesktop
             // from the form.
             DrawFormBottom((TableLayoutPanel)form.Controls[3], new Rectangle(0, 0, 800, 25), 10);
             DrawFormTop((TableLayoutPanel)form.Controls[2], new Rectangle(0, 0, 800, 30), 10);
-            Graphics g = ((Panel)form.Controls[0]).CreateGraphics();
-            g.DrawLine(new Pen(Color.Black, 2f),0,0,0,415);
-            g.DrawLine(new Pen(Color.Black,4f),800,0,800,415);
-            Graphics g1 = ((TableLayoutPanel)form.Controls[1]).CreateGraphics();
-            g1.DrawLine(new Pen(Color.Black,2f),0,0,0,30);
-            g1.DrawLine(new Pen(Color.Black,4f),800,0,800,30);
+            using (Pen thinPen = new Pen(Color.Black,2f), thickPen = new Pen(Color.Black,4f))
+            using (Graphics g = ((Panel)form.Controls[0]).CreateGraphics())
+            using (Graphics g1 = ((TableLayoutPanel)form.Controls[1]).CreateGraphics())
+            {
+                g.DrawLine(thinPen,0,0,0,415);
+                g.DrawLine(thickPen,800,0,800,415);
+                g1.DrawLine(thinPen,0,0,0,30);
+                g1.DrawLine(thickPen,800,0,800,30);
+            }
         }
 
         //描绘下边框的圆角矩形
@@ -171,10 +181,14 @@ namespace reportsDesktop
             barc.X = rect.Left;						//形状::(:):左下角
             path.AddArc(barc, 90f, 90f);
 
-            Graphics g = header.CreateGraphics();
-            g.DrawPath(new Pen(Color.Black,3f),path);
-            g.DrawLine(new Pen(Color.Black,2f),0,0,0,25);
-            g.DrawLine(new Pen(Color.Black,4f),800,0,800,25);
+            using (path)
+            using (Graphics g = header.CreateGraphics())
+            using (Pen arcPen = new Pen(Color.Black,3f), thinPen = new Pen(Color.Black,2f), thickPen = new Pen(Color.Black,4f))
+            {
+                g.DrawPath(arcPen,path);
+                g.DrawLine(thinPen,0,0,0,25);
+                g.DrawLine(thickPen,800,0,800,25);
+            }
         }
 
         //描绘上边框的圆角矩形
@@ -192,10 +206,14 @@ namespace reportsDesktop
             path.AddArc(barc, 270f, 90f);
 
 
-            Graphics g = header.CreateGraphics();
-            g.DrawPath(new Pen(Color.Black,3f),path);
-            g.DrawLine(new Pen(Color.Black,2f),0,0,0,30);
-            g.DrawLine(new Pen(Color.Black,4f),800,0,800,30);
+            using (path)
+            using (Graphics g = header.CreateGraphics())
+            using (Pen arcPen = new Pen(Color.Black,3f), thinPen = new Pen(Color.Black,2f), thickPen = new Pen(Color.Black,4f))
+            {
+                g.DrawPath(arcPen,path);
+                g.DrawLine(thinPen,0,0,0,30);
+                g.DrawLine(thickPen,800,0,800,30);
+            }
         }
     }
 }
