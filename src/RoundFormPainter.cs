@@ -84,9 +84,8 @@ namespace reportsDesktop
         public static void SetWindowRegion(this object sender)
         {
             Form f = (Form)sender;
-            System.Drawing.Drawing2D.GraphicsPath pt = new System.Drawing.Drawing2D.GraphicsPath();
             Rectangle rect = new Rectangle(0, 0, f.Width, f.Height);
-            pt=GetRoundedRectPath(rect, 10);
+            GraphicsPath pt = GetRoundedRectPath(rect, 10);
             // The borders are drawn onto the child controls before the clipping region is applied.
             DrawBodder(f);//描绘止边
             f.Region =new Region(pt);
@@ -96,9 +95,8 @@ namespace reportsDesktop
         public static void SetWindowRegion2(this object sender)
         {
             Form f = (Form)sender;
-            System.Drawing.Drawing2D.GraphicsPath pt = new System.Drawing.Drawing2D.GraphicsPath();
             Rectangle rect = new Rectangle(0, 0, f.Width, f.Height);
-            pt=GetRoundedRectPath(rect, 10);
+            GraphicsPath pt = GetRoundedRectPath(rect, 10);
             f.Region = new Region(pt);
             pt.Dispose();
         }
