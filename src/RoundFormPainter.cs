@@ -163,7 +163,7 @@ namespace reportsDesktop
         }
 
         //描绘下边框的圆角矩形
-        private static void DrawFormBottom(TableLayoutPanel header, Rectangle rect, int radius)
+        private static void DrawFormBottom(TableLayoutPanel footer, Rectangle rect, int radius)
         {
             int diameter = radius;
             rect.Offset(-1, -1);
@@ -180,7 +180,7 @@ namespace reportsDesktop
             path.AddArc(barc, 90f, 90f);
 
             using (path)
-            using (Graphics g = header.CreateGraphics())
+            using (Graphics g = footer.CreateGraphics())
             using (Pen arcPen = new Pen(Color.Black,3f), thinPen = new Pen(Color.Black,2f), thickPen = new Pen(Color.Black,4f))
             {
                 g.DrawPath(arcPen,path);
