@@ -42,7 +42,7 @@ namespace reportsDesktop
             ContextMenuStrip = menu;
             // The docked bars cover the form, so its own Paint never fires: the Panel's Paint
             // redraws the frame lines and sets the region each time the Panel repaints.
-            bodyPanel.Paint += (sender, e) => ((Control)sender).Parent.SetWindowRegion();
+            bodyPanel.Paint += (sender, e) => this.SetWindowRegion();
         }
 
         public MainForm()
